@@ -22,7 +22,9 @@ class I18n
     /// fallbacks below.
     /// </summary>
     private static Dictionary<string, Dictionary<string, string>> langs = new Dictionary<string, Dictionary<string, string>>() {
-        {"en", English.lang}
+        {"en", English.lang},
+        {"ru", Russian.lang},
+        {"de", German.lang}
 	};
 
     // Check user languages

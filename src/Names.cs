@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -39,10 +40,8 @@ public class Names
             {
                 indices.Add(i);
             }
-            // Random.Range with int arguments excludes the upper bound, so it gives 0 or 1. The
-            // comparer then returns 1 - 0 = 1 or 1 - 2 = -1, never 0. Every comparison is a coin
-            // flip, and the sorted list comes out in a random order.
-            indices.Sort(delegate(int a, int b) { return 1 - 2 * Random.Range(0, 2); });
+            // Each position draws one random key, and ordering by the keys gives a random order.
+            indices = indices.OrderBy(index => Random.Range(0f, 1f)).ToList();
         }
 
         // Take from the front so the pass walks the shuffled order from start to end.

@@ -88,7 +88,7 @@ public class ScoreboardView : MonoBehaviour
             {
                 // On equal scores the lower Id ranks first, which keeps the order steady between
                 // updates.
-                return y.Id - x.Id; // the higher Id - the lower in scoreboard
+                return x.Id - y.Id; // the higher Id - the lower in scoreboard
             }
 
             // Positive when y scores higher, so higher scores sort first.
