@@ -36,7 +36,7 @@ class I18n
         }
         else
         {
-            // System languages absent from this switch leave gameLang as it was.
+            // System languages absent from this switch take the default language, as Unknown does.
             switch (Application.systemLanguage)
             {
                 case SystemLanguage.Afrikaans:
@@ -166,6 +166,7 @@ class I18n
                     SetLang("zh_Hant");
                     break;
                 case SystemLanguage.Unknown:
+                default:
                     SetLang(defaultLang);
                     break;
             }
