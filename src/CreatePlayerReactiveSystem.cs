@@ -38,8 +38,8 @@ public class CreatePlayerReactiveSystem : IReactiveSystem, ISetPool
         _pool.CreateEntity()
             .AddHead(new List<Vector2>(), Vector2.zero)
             .AddInfo(name, 0)
-            .AddSkin(UnityEngine.Random.Range(0, 6))
-            .AddVisibleSegmentsCount(7)
+            .AddSkin(UnityEngine.Random.Range(0, Consts.SkinsCount))
+            .AddVisibleSegmentsCount(Consts.InitialSnakeLength)
             .AddPosition(RandomPos())
             .AddDirection(randomRotation)
             .AddTarget(randomRotation)
@@ -53,7 +53,7 @@ public class CreatePlayerReactiveSystem : IReactiveSystem, ISetPool
         var v = Quaternion.Euler(0f, 0f, UnityEngine.Random.Range(0f, 360f)) * Vector2.one;
         // Normalized first to drop the 1.41 length. Because the radius is uniform from 0 to 50,
         // spawns cluster toward the centre.
-        v = v.normalized * UnityEngine.Random.Range(0f, 50f);
+        v = v.normalized * UnityEngine.Random.Range(0f, Consts.WorldRadius);
         return v;
     }
 

@@ -30,8 +30,8 @@ public class CreateRandomBotReactiveSystem : ISetPool, IReactiveSystem
             _pool.CreateEntity()
                 .AddHead(new List<Vector2>(), Vector2.zero)
                 .AddInfo(Names.Generate(), _id++)
-                .AddSkin(Random.Range(0,6))
-                .AddVisibleSegmentsCount(7)
+                .AddSkin(Random.Range(0, Consts.SkinsCount))
+                .AddVisibleSegmentsCount(Consts.InitialSnakeLength)
                 .AddPosition(RandomPos())
                 .AddDirection(start)
                 .AddTarget(start)
@@ -51,7 +51,7 @@ public class CreateRandomBotReactiveSystem : ISetPool, IReactiveSystem
     {
         Vector3 start = Quaternion.Euler(0, 0, Random.Range(0f, 360f)) * Vector2.one;
         // Normalizing first keeps the spawn distance in 0 to 50 from the origin.
-        start = start.normalized * Random.Range(0f, 50f);
+        start = start.normalized * Random.Range(0f, Consts.WorldRadius);
 
         return start;
     }

@@ -17,7 +17,7 @@ public class MoveVisibleBorder : MonoBehaviour
         {
             // Z is zeroed so camera depth does not affect the direction. The border sits 50 units
             // from the origin toward the camera.
-            var position = new Vector3(_camera.position.x, _camera.position.y, 0).normalized * 50f;
+            var position = new Vector3(_camera.position.x, _camera.position.y, 0).normalized * Consts.WorldRadius;
             // Rotates the border to face outward along that direction.
             var angle = Mathf.Atan2(position.y, position.x)*Mathf.Rad2Deg;
             Border.transform.position = position;
