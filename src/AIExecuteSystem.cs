@@ -47,8 +47,8 @@ public class AIExecuteSystem : IExecuteSystem, ISetPool
 
     bool NeedToAvoid(Entity bot, Entity[] colliders)
     {
-        var types = colliders.Where(e => e.bodyCollider.HeadEntity != bot);
-        foreach (var e in types)
+        var otherColliders = colliders.Where(e => e.bodyCollider.HeadEntity != bot);
+        foreach (var e in otherColliders)
         {
             var distanceVector = e.view.Rigid.position - bot.position.Position;
             // A squared 10 means a distance under about 3.16 units.

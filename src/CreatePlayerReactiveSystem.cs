@@ -61,7 +61,6 @@ public class CreatePlayerReactiveSystem : IReactiveSystem, ISetPool
     {
         // Reads the key written by ControlManager; this default applies only when nothing is
         // stored.
-        var control = (ControlType)PlayerPrefs.GetInt("ControlType", (int)ControlType.Point);
-        return control;
+        return (ControlType)PlayerPrefs.GetInt("ControlType", (int)ControlType.Point);
     }
 }

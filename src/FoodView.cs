@@ -23,7 +23,6 @@ public class FoodView : MonoBehaviour, IPoolObject
         var headEntity = headView.Entity;
 
         // The contact is recorded as a new entity for systems to process.
-        var coll = Pools.pool.CreateEntity();
-        coll.AddFoodHeadCollision(Entity,headEntity);
+        Pools.pool.CreateEntity().AddFoodHeadCollision(Entity, headEntity);
     }
 }

@@ -33,8 +33,7 @@ public class HeadView : MonoBehaviour, IPoolObject
             return;
         }
 
-        var coll = Pools.pool.CreateEntity();
-        coll.AddHeadCollision(Entity);
+        Pools.pool.CreateEntity().AddHeadCollision(Entity);
     }
 
 }
