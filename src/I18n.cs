@@ -79,7 +79,7 @@ class I18n
                     SetLang("fo");
                     break;
                 case SystemLanguage.Finnish:
-                    SetLang("fu");
+                    SetLang("fi");
                     break;
                 case SystemLanguage.French:
                     SetLang("fr");

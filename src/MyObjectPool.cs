@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Takes responsibility of cotrolling objects pools.
+/// Takes responsibility of controlling object pools.
 /// </summary>
 public class MyObjectPool : MonoBehaviour
 {
